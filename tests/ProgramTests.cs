@@ -71,11 +71,11 @@ namespace Laborator2.Tests
       }
 
       [Fact]
-      public void Laborator2prop_ComparaClona()
+      public void Laborator2prop_ComparaClonaSumaSiAfisare()
       {
          string iesire = Ruleaza(Assembly.Load("Laborator2prop"), "\n\n");
 
-         Assert.Equal("1", iesire.Split(Environment.NewLine)[0]);
+         Assert.Equal(new[] { "1", "7.00", "MHI", "" }, iesire.Split(Environment.NewLine));
       }
    }
 }

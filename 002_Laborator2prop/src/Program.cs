@@ -43,6 +43,8 @@ namespace Laborator2prop
 
 			Console.WriteLine (p1.CompareTo (p2));
 			Console.ReadLine ();
+			Suma (2, 3, 4);
+			Afisare (ref p1);
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Xunit;
@@ -42,14 +41,18 @@ namespace Laborator2.Tests
          Assert.Contains("-1 -2 -5 -7 -9 ", linii);
          int ana = Array.FindIndex(linii, l => l.EndsWith("Ana"));
          Assert.Equal(new[] { "Bogdan", "Cristi", "Dana", "Elena", "Bogdan", "" }, linii[(ana + 1)..]);
+
+         // A repeated 2 keeps the first person with id 2; with no 2 the names end the output.
+         linii = Ruleaza(laborator2, "5\n2\n2\n1\n7\nA\nB\nC\nD\nE\n\n").Split(Environment.NewLine);
+         Assert.Equal(new[] { "D", "E", "B", "" }, linii[^4..]);
+         linii = Ruleaza(laborator2, "5\n3\n9\n1\n7\nA\nB\nC\nD\nE\n\n").Split(Environment.NewLine);
+         Assert.Equal(new[] { "C", "D", "E", "" }, linii[^4..]);
       }
 
       [Fact]
       public void Laborator2_IntrareGresitaOpresteProgramul()
       {
          Assert.Throws<FormatException>(() => Ruleaza(laborator2, "5\ndoi\n"));
-         Assert.Throws<ArgumentException>(() => Ruleaza(laborator2, "5\n2\n5\n1\n7\nA\nB\nC\nD\nE\n"));
-         Assert.Throws<KeyNotFoundException>(() => Ruleaza(laborator2, "5\n3\n9\n1\n7\nA\nB\nC\nD\nE\n"));
       }
 
       [Fact]

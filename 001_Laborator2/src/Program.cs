@@ -104,13 +104,15 @@ namespace Laborator2
 
          foreach (Persoana p in lp)
          {
-            // Dictionary.Add throws on a repeated key, so two equal input numbers stop the program
-            // here.
-            dic.Add(p.Id, p);
+            // A repeated id keeps the first person that has it.
+            dic.TryAdd(p.Id, p);
          }
 
-         // The indexer throws unless one of the five inputs was exactly 2.
-         Console.WriteLine(dic[2].Nume);
+         // A name is printed only when one of the five inputs was exactly 2.
+         if(dic.ContainsKey(2))
+         {
+            Console.WriteLine(dic[2].Nume);
+         }
 
          Console.ReadLine();
       }

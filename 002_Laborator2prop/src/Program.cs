@@ -38,7 +38,7 @@ namespace Laborator2prop
 			p1.Nume = "Mihai";
 			p1.DataNasterii = new DateTime (1988, 6, 14);
 
-			Laborator2.Persoana p2 = (Laborator2.Persoana)(object)p1.Clone ();
+			Laborator2.Persoana p2 = (Laborator2.Persoana)p1.Clone ();
 			p2.DataNasterii = new DateTime (1987, 6, 14);
 
 			Console.WriteLine (p1.CompareTo (p2));
